@@ -1,0 +1,26 @@
+using System.Management;
+
+namespace HardwareUSBDeviceID.nsUSB_DeviceID
+{
+    public class USB_DeviceID
+    {
+        public static string GetUSB_DeviceID()
+        {
+            string get_id = null;
+
+            // The caption must match exactly, so any other drive model is never found.
+            WqlObjectQuery wqlObjectQuery = new WqlObjectQuery("select *  from Win32_PnPEntity where Caption='Kingston DataTraveler 2.0 USB Device'");
+
+            ManagementObjectSearcher searcher2 = new ManagementObjectSearcher(wqlObjectQuery);
+
+            // If several devices match, the loop keeps overwriting, so the last one enumerated
+            // wins; with no match the result stays null.
+            foreach (ManagementObject queryObj in searcher2.Get())
+            {
+                get_id = queryObj["PNPDeviceID"].ToString();
+            }
+
+            return get_id;
+        }
+    }
+}

@@ -14,11 +14,12 @@ namespace HardwareNetworkAdapter_MacID.nsNetworkAdapterID
             ManagementObject mgmt;
             // Only adapters whose ProductName equals this exact model string are matched.
             WqlObjectQuery WObjectQ = new WqlObjectQuery("Select * from Win32_NetworkAdapter where ProductName='3Com EtherLink XL 10/100 PCI TX NIC (3C905B-TX)'");
-            ManagementObjectSearcher searcher = new ManagementObjectSearcher(WObjectQ);
+            using ManagementObjectSearcher searcher = new ManagementObjectSearcher(WObjectQ);
+            using ManagementObjectCollection results = searcher.Get();
             String retVal = null;
             // With several matching adapters, each pass overwrites retVal, so the last one
             // enumerated wins; with none, the method returns null.
-            foreach (ManagementObject mgmt_loopVariable in searcher.Get()) { mgmt = mgmt_loopVariable;
+            foreach (ManagementObject mgmt_loopVariable in results) { mgmt = mgmt_loopVariable;
                 retVal = Convert.ToString(mgmt["MACAddress"]);
             }
             return retVal;

@@ -11,11 +11,12 @@ namespace HardwareUSBDeviceID.nsUSB_DeviceID
             // The caption must match exactly, so any other drive model is never found.
             WqlObjectQuery wqlObjectQuery = new WqlObjectQuery("select *  from Win32_PnPEntity where Caption='Kingston DataTraveler 2.0 USB Device'");
 
-            ManagementObjectSearcher searcher2 = new ManagementObjectSearcher(wqlObjectQuery);
+            using ManagementObjectSearcher searcher2 = new ManagementObjectSearcher(wqlObjectQuery);
+            using ManagementObjectCollection results = searcher2.Get();
 
             // If several devices match, the loop keeps overwriting, so the last one enumerated
             // wins; with no match the result stays null.
-            foreach (ManagementObject queryObj in searcher2.Get())
+            foreach (ManagementObject queryObj in results)
             {
                 get_id = queryObj["PNPDeviceID"].ToString();
             }

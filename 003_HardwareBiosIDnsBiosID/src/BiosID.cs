@@ -7,10 +7,11 @@ namespace HardwareBiosID.nsBiosID
         public static string GetBiosId()
         {
             SelectQuery q = new SelectQuery("Win32_Bios");
-            ManagementObjectSearcher s = new ManagementObjectSearcher(q);
+            using ManagementObjectSearcher s = new ManagementObjectSearcher(q);
+            using ManagementObjectCollection c = s.Get();
             // Stays null when the query returns no entries.
             string id = default(string);
-            foreach (ManagementObject o in s.Get())
+            foreach (ManagementObject o in c)
             {
                 // Each entry overwrites the previous value, so the last BIOS entry's version is
                 // returned.

@@ -1,6 +1,5 @@
-// A stand-in for WMI, which only Windows has: it answers from the JSON file that WMI_REPOSITORY names.
+// A stand-in for WMI, which only Windows has.
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Text.Json;
 using System.Text.RegularExpressions;
@@ -20,19 +19,20 @@ namespace System.Management
     {
     }
 
-    public class ManagementObjectSearcher(WqlObjectQuery query)
+    public class ManagementObjectCollection : List<ManagementObject>, IDisposable
     {
-        public IEnumerable<ManagementObject> Get()
+        public void Dispose() => Clear();
+    }
+
+    public class ManagementObjectSearcher(WqlObjectQuery query) : ComponentModel.Component
+    {
+        public ManagementObjectCollection Get()
         {
             string path = Environment.GetEnvironmentVariable("WMI_REPOSITORY");
-            if (path == null)
-            {
-                return [];
-            }
-            Match match = Regex.Match(query.QueryString, @"^select \*\s+from (\w+)( where (\w+)='(.*)')?$", RegexOptions.IgnoreCase);
-            var classes = JsonSerializer.Deserialize<Dictionary<string, ManagementObject[]>>(File.ReadAllText(path));
-            return classes.GetValueOrDefault(match.Groups[1].Value, [])
-                .Where(o => !match.Groups[2].Success || o.GetValueOrDefault(match.Groups[3].Value) == match.Groups[4].Value);
+            Match match = Regex.Match(query.QueryString, @"(?i)^select \*\s+from (\w+)( where (\w+)='(.*)')?$");
+            var classes = JsonSerializer.Deserialize<Dictionary<string, ManagementObject[]>>(path == null ? "{}" : IO.File.ReadAllText(path));
+            return [.. classes.GetValueOrDefault(match.Groups[1].Value, [])
+                .Where(o => !match.Groups[2].Success || o.GetValueOrDefault(match.Groups[3].Value) == match.Groups[4].Value)];
         }
     }
 }

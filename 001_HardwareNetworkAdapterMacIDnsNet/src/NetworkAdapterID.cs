@@ -11,7 +11,6 @@ namespace HardwareNetworkAdapter_MacID.nsNetworkAdapterID
         }
         public static String GetNetworkAdapter_MAC_ID()
         {
-            ManagementObject mgmt;
             // Only adapters whose ProductName equals this exact model string are matched.
             WqlObjectQuery WObjectQ = new WqlObjectQuery("Select * from Win32_NetworkAdapter where ProductName='3Com EtherLink XL 10/100 PCI TX NIC (3C905B-TX)'");
             using ManagementObjectSearcher searcher = new ManagementObjectSearcher(WObjectQ);
@@ -19,7 +18,8 @@ namespace HardwareNetworkAdapter_MacID.nsNetworkAdapterID
             String retVal = null;
             // With several matching adapters, each pass overwrites retVal, so the last one
             // enumerated wins; with none, the method returns null.
-            foreach (ManagementObject mgmt_loopVariable in results) { mgmt = mgmt_loopVariable;
+            foreach (ManagementObject mgmt in results)
+            {
                 retVal = Convert.ToString(mgmt["MACAddress"]);
             }
             return retVal;

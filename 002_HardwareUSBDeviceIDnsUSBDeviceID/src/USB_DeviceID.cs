@@ -11,8 +11,8 @@ namespace HardwareUSBDeviceID.nsUSB_DeviceID
             // The caption must match exactly, so any other drive model is never found.
             WqlObjectQuery wqlObjectQuery = new WqlObjectQuery("select *  from Win32_PnPEntity where Caption='Kingston DataTraveler 2.0 USB Device'");
 
-            using ManagementObjectSearcher searcher2 = new ManagementObjectSearcher(wqlObjectQuery);
-            using ManagementObjectCollection results = searcher2.Get();
+            using ManagementObjectSearcher searcher = new ManagementObjectSearcher(wqlObjectQuery);
+            using ManagementObjectCollection results = searcher.Get();
 
             // If several devices match, the loop keeps overwriting, so the last one enumerated
             // wins; with no match the result stays null.
